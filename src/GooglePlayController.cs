@@ -1,0 +1,52 @@
+using UnityEngine;
+using System.Collections.Generic;
+using System.Linq;
+
+public class GooglePlayController : SingletonBehaviour<GooglePlayController>
+{
+
+	private bool _userWasPrompt;
+	private bool userWasPrompt{
+		get{return _userWasPrompt;}
+		// Each assignment also saves the flag to PlayerPrefs under "GPPrompt".
+		set{_userWasPrompt = value; PlayerPrefsX.SetBool("GPPrompt" , _userWasPrompt); }
+	}
+
+	private void Awake(){
+		GPGManager.loadScoresSucceededEvent += LoadScoresSucceededEvent;
+		PlayGameServices.attemptSilentAuthentication();
+	}
+
+	private void Start(){
+		// Interactive sign-in prompt only when not signed in and not yet prompted.
+		if(!PlayGameServices.isSignedIn() && !userWasPrompt){
+			PlayGameServices.authenticate();
+			userWasPrompt = true;
+		}
+	}
+
+	public void PostScore(int score){
+		if(PlayGameServices.isSignedIn()){
+			PlayGameServices.submitScore(PluginsConfiguration.googlePlayLeaderboards[SingletonBehaviour<GameManager>.instance.selectedMode]   ,score);
+		}
+	}
+
+	public void GetLeaderboard(){
+		if(PlayGameServices.isSignedIn()){
+			PlayGameServices.loadScoresForLeaderboard(PluginsConfiguration.googlePlayLeaderboards[SingletonBehaviour<GameManager>.instance.selectedMode] , GPGLeaderboardTimeScope.AllTime , false ,false);
+		}
+	}
+
+	private void LoadScoresSucceededEvent( List<GPGScore> scores ){
+		// Takes the highest rank among the loaded scores; Max throws on an empty list.
+		var myScore = scores.Max (score => (double)score.rank);
+		SingletonBehaviour<GUIController>.instance.UpdateRank((int)myScore);
+	}
+
+	public void OpenLeaderBoards(){
+		if(PlayGameServices.isSignedIn()){
+			PlayGameServices.showLeaderboards();
+		}
+	}
+	
+}
