@@ -19,6 +19,7 @@ public class GooglePlayController : SingletonBehaviour<GooglePlayController>
 
 	private void Start(){
 		// Interactive sign-in prompt only when not signed in and not yet prompted.
+		_userWasPrompt = PlayerPrefsX.GetBool("GPPrompt");
 		if(!PlayGameServices.isSignedIn() && !userWasPrompt){
 			PlayGameServices.authenticate();
 			userWasPrompt = true;
@@ -38,7 +39,8 @@ public class GooglePlayController : SingletonBehaviour<GooglePlayController>
 	}
 
 	private void LoadScoresSucceededEvent( List<GPGScore> scores ){
-		// Takes the highest rank among the loaded scores; Max throws on an empty list.
+		// Takes the highest rank among the loaded scores; an empty board leaves the rank as it was.
+		if(scores.Count == 0) return;
 		var myScore = scores.Max (score => (double)score.rank);
 		SingletonBehaviour<GUIController>.instance.UpdateRank((int)myScore);
 	}
