@@ -7,7 +7,6 @@ using UnityEngine;
 
 public class IAPProduct
 {
-	public string productId;
 }
 
 public class GooglePurchase
@@ -30,7 +29,7 @@ public static class IAP
 	public static void requestProductData(string[] iosProductIds, string[] androidProductIds, Action<List<IAPProduct>> completionHandler)
 	{
 		Debug.Log("Store products requested: " + iosProductIds.Length + " iOS, " + androidProductIds.Length + " Android");
-		completionHandler(androidProductIds.Select(id => new IAPProduct { productId = id }).ToList());
+		completionHandler(androidProductIds.Select(id => new IAPProduct()).ToList());
 	}
 
 	public static void restoreCompletedTransactions(Action<string> completionHandler)

@@ -9,7 +9,6 @@ public enum GPGLeaderboardTimeScope { Today, Week, AllTime }
 
 public class GPGScore
 {
-	public long value;
 	public long rank;
 }
 
@@ -52,7 +51,7 @@ public static class PlayGameServices
 		List<long> board;
 		boards.TryGetValue(leaderboardId, out board);
 		List<GPGScore> scores = (board ?? new List<long>()).OrderByDescending(score => score)
-			.Select((score, index) => new GPGScore { value = score, rank = index + 1 }).ToList();
+			.Select((score, index) => new GPGScore { rank = index + 1 }).ToList();
 		Debug.Log("Play Games " + scores.Count + " scores loaded from " + leaderboardId);
 		GPGManager.loadScoresSucceededEvent?.Invoke(scores);
 	}
