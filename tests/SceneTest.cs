@@ -19,10 +19,10 @@ public abstract class SceneTest
 	}
 
 	// A later start of the game: everything but PlayerPrefs is gone, then the scene is built again.
-	protected void Restart(string level = "loading")
+	protected void Restart()
 	{
 		Reset(keepPrefs: true);
-		Scene.Build(level);
+		Scene.Build();
 	}
 
 	protected int Count(string text)
