@@ -39,10 +39,10 @@ public class GooglePlayController : SingletonBehaviour<GooglePlayController>
 	}
 
 	private void LoadScoresSucceededEvent( List<GPGScore> scores ){
-		// Takes the highest rank among the loaded scores; an empty board leaves the rank as it was.
-		if(scores.Count == 0) return;
-		var myScore = scores.Max (score => (double)score.rank);
-		SingletonBehaviour<GUIController>.instance.UpdateRank((int)myScore);
+		// Takes the local player's rank among the loaded scores; a board without the player leaves the rank as it was.
+		var myScore = scores.FirstOrDefault (score => score.playerId == PlayGameServices.getLocalPlayerInfo().playerId);
+		if(myScore == null) return;
+		SingletonBehaviour<GUIController>.instance.UpdateRank((int)myScore.rank);
 	}
 
 	public void OpenLeaderBoards(){

@@ -1,15 +1,20 @@
 // Stand-in for the Google Play Games plug-in: sign-in and leaderboards are not rebuilt.
-// One local player, scores kept in memory, no network; each call is logged.
+// One local player whose best score a board keeps, in memory, no network; each call is logged.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
 
 public enum GPGLeaderboardTimeScope { Today, Week, AllTime }
 
 public class GPGScore
 {
+	public string playerId;
 	public long rank;
+}
+
+public class GPGPlayerInfo
+{
+	public string playerId;
 }
 
 public static class GPGManager
@@ -20,7 +25,8 @@ public static class GPGManager
 public static class PlayGameServices
 {
 	private static bool signedIn;
-	private static Dictionary<string, List<long>> boards = new Dictionary<string, List<long>>();
+	private static readonly GPGPlayerInfo localPlayer = new GPGPlayerInfo { playerId = "local" };
+	private static Dictionary<string, long> boards = new Dictionary<string, long>();
 
 	// Signs in only a player who has signed in before.
 	public static void attemptSilentAuthentication()
@@ -39,19 +45,21 @@ public static class PlayGameServices
 		return signedIn;
 	}
 
+	public static GPGPlayerInfo getLocalPlayerInfo()
+	{
+		return localPlayer;
+	}
+
 	public static void submitScore(string leaderboardId, long score)
 	{
-		if (!boards.ContainsKey(leaderboardId)) boards[leaderboardId] = new List<long>();
-		boards[leaderboardId].Add(score);
+		if (!boards.ContainsKey(leaderboardId) || boards[leaderboardId] < score) boards[leaderboardId] = score;
 		Debug.Log("Play Games score " + score + " posted to " + leaderboardId);
 	}
 
 	public static void loadScoresForLeaderboard(string leaderboardId, GPGLeaderboardTimeScope timeScope, bool social, bool personalWindow)
 	{
-		List<long> board;
-		boards.TryGetValue(leaderboardId, out board);
-		List<GPGScore> scores = (board ?? new List<long>()).OrderByDescending(score => score)
-			.Select((score, index) => new GPGScore { rank = index + 1 }).ToList();
+		List<GPGScore> scores = new List<GPGScore>();
+		if (boards.ContainsKey(leaderboardId)) scores.Add(new GPGScore { playerId = localPlayer.playerId, rank = 1 });
 		Debug.Log("Play Games " + scores.Count + " scores loaded from " + leaderboardId);
 		GPGManager.loadScoresSucceededEvent?.Invoke(scores);
 	}

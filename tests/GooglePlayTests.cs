@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 
 public class GooglePlayTests : SceneTest
@@ -27,16 +28,20 @@ public class GooglePlayTests : SceneTest
 	}
 
 	[Fact]
-	public void RankFromSelectedModeBoardAndEmptyBoardKeepsIt()
+	public void RankIsThePlayersOnTheSelectedModeBoardAndABoardWithoutThePlayerKeepsIt()
 	{
 		Scene.Build();
 		GameManager.instance.selectedMode = GameManager.GameModes.fun;
 		GooglePlayController.instance.PostScore(10);
-		GooglePlayController.instance.PostScore(30);
 		GooglePlayController.instance.GetLeaderboard();
-		Assert.Equal("2", GUIController.instance.rankText.text);
+		Assert.Equal("1", GUIController.instance.rankText.text);
 		GameManager.instance.selectedMode = GameManager.GameModes.baby;
 		GooglePlayController.instance.GetLeaderboard();
+		Assert.Equal("1", GUIController.instance.rankText.text);
+		GPGManager.loadScoresSucceededEvent(new List<GPGScore> {
+			new GPGScore { playerId = "other", rank = 1 },
+			new GPGScore { playerId = PlayGameServices.getLocalPlayerInfo().playerId, rank = 2 },
+			new GPGScore { playerId = "another", rank = 3 } });
 		Assert.Equal("2", GUIController.instance.rankText.text);
 	}
 }
