@@ -1,5 +1,5 @@
 // Stand-in for the Google Play Games plug-in: sign-in and leaderboards are not rebuilt.
-// One local player whose best score a board keeps, in memory, no network; each call is logged.
+// One local player, who has an entry on each board posted to, in memory, no network; each call is logged.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -26,7 +26,7 @@ public static class PlayGameServices
 {
 	private static bool signedIn;
 	private static readonly GPGPlayerInfo localPlayer = new GPGPlayerInfo { playerId = "local" };
-	private static Dictionary<string, long> boards = new Dictionary<string, long>();
+	private static HashSet<string> boards = new HashSet<string>();
 
 	// Signs in only a player who has signed in before.
 	public static void attemptSilentAuthentication()
@@ -52,14 +52,14 @@ public static class PlayGameServices
 
 	public static void submitScore(string leaderboardId, long score)
 	{
-		if (!boards.ContainsKey(leaderboardId) || boards[leaderboardId] < score) boards[leaderboardId] = score;
+		boards.Add(leaderboardId);
 		Debug.Log("Play Games score " + score + " posted to " + leaderboardId);
 	}
 
 	public static void loadScoresForLeaderboard(string leaderboardId, GPGLeaderboardTimeScope timeScope, bool social, bool personalWindow)
 	{
 		List<GPGScore> scores = new List<GPGScore>();
-		if (boards.ContainsKey(leaderboardId)) scores.Add(new GPGScore { playerId = localPlayer.playerId, rank = 1 });
+		if (boards.Contains(leaderboardId)) scores.Add(new GPGScore { playerId = localPlayer.playerId, rank = 1 });
 		Debug.Log("Play Games " + scores.Count + " scores loaded from " + leaderboardId);
 		GPGManager.loadScoresSucceededEvent?.Invoke(scores);
 	}
